@@ -1,0 +1,19 @@
+using System;
+
+namespace GALRIVAN.Fensatro.Entities
+{
+    /// <summary>
+    /// A row of table PLCplus; Id is its key column IDPLCplus.
+    /// </summary>
+    public class PLCplus
+    {
+        public Guid Id { get; set; }
+        public Guid IDHopDong { get; set; }
+        public string SoPL { get; set; }
+        public DateTime NgayKy { get; set; }
+        public double TienKyQuy { get; set; }
+        public string GhiChu { get; set; }
+        public DateTime NgayThanhLy { get; set; }
+        public string LyDoThanhLy { get; set; }
+    }
+}
