@@ -5,7 +5,7 @@
 # The DAOs reach it through the connection string in FENSATRO_DB; its default is this instance.
 set -euo pipefail
 cd "$(dirname "$0")"
-PORT=${FENSATRO_DB_PORT:-3307}
+PORT=3307
 DATA=$PWD/.data
 SOCK=$DATA/mariadb.sock
 admin() { mariadb-admin --no-defaults --socket="$SOCK" --user=root "$@"; }
