@@ -15,22 +15,6 @@ BEGIN
         LIMIT 1), '1') AS MaKH;
 END //
 
--- Filters shared by the searches below. A text filter keeps every row when it is empty or NULL; a
--- date filter matches the date written as dd/mm/yyyy, so "2024", "03/2024" and "15/03/2024" all work;
--- a range includes both ends and has no upper bound when Den is 0 or less.
-CREATE FUNCTION fn_TextHas(Col TEXT, Val TEXT) RETURNS BOOLEAN DETERMINISTIC
-    RETURN IFNULL(Val, '') = '' OR Col LIKE CONCAT('%', Val, '%') //
-
-CREATE FUNCTION fn_DateHas(Col DATETIME, Val TEXT) RETURNS BOOLEAN DETERMINISTIC
-    RETURN IFNULL(Val, '') = '' OR DATE_FORMAT(Col, '%d/%m/%Y') LIKE CONCAT('%', Val, '%') //
-
-CREATE FUNCTION fn_InRange(Col DOUBLE, Tu DOUBLE, Den DOUBLE) RETURNS BOOLEAN DETERMINISTIC
-    RETURN Col >= Tu AND (Den <= 0 OR Col <= Den) //
-
--- The caller's own condition, as ' AND (<Dynamic>)', or nothing when it is empty.
-CREATE FUNCTION fn_AndDynamic(Dynamic TEXT) RETURNS TEXT DETERMINISTIC
-    RETURN IF(IFNULL(Dynamic, '') = '', '', CONCAT(' AND (', Dynamic, ')')) //
-
 -- Customers and contacts
 
 CREATE PROCEDURE usp_extend_SelectKhachHangCondition(

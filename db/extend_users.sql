@@ -20,10 +20,10 @@ BEGIN
     SELECT `User`.*, `GroupUser`.`GROUPUSERNAME`
     FROM `User`
     LEFT JOIN `GroupUser` ON `GroupUser`.`IDGROUPUSER` = `User`.`IDGroupUser`
-    WHERE (IFNULL(`GroupUserName`, '') = '' OR `GroupUser`.`GROUPUSERNAME` LIKE CONCAT('%', `GroupUserName`, '%'))
-      AND (IFNULL(`UserName`, '') = '' OR `User`.`Username` LIKE CONCAT('%', `UserName`, '%'))
-      AND (IFNULL(`Name`, '') = '' OR `User`.`Name` LIKE CONCAT('%', `Name`, '%'))
-      AND (IFNULL(`Department`, '') = '' OR `User`.`Department` LIKE CONCAT('%', `Department`, '%'));
+    WHERE fn_TextHas(`GroupUser`.`GROUPUSERNAME`, `GroupUserName`)
+      AND fn_TextHas(`User`.`Username`, `UserName`)
+      AND fn_TextHas(`User`.`Name`, `Name`)
+      AND fn_TextHas(`User`.`Department`, `Department`);
 END //
 
 CREATE PROCEDURE usp_extend_SelectUserPermissionCondition(IN `IDUser` CHAR(36), IN `FormName` TEXT)
@@ -64,19 +64,18 @@ BEGIN
          LEFT JOIN `User` AS `NguoiLap` ON `NguoiLap`.`IDUser` = `CongViec`.`IDNguoiLap`
          WHERE (IFNULL(?, ''00000000-0000-0000-0000-000000000000'') = ''00000000-0000-0000-0000-000000000000''
                 OR ? IN (`CongViec`.`IDNguoiLap`, `CongViec`.`IDNguoiThucHien`))
-           AND (IFNULL(?, '''') = '''' OR `LoaiKH`.`TenLoaiKh` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `KhachHang`.`MaKH` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `KhachHang`.`TenKH` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `LoaiCV`.`TenLoaiCV` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `TinhTrangCV`.`TenTinhTrangCV` LIKE CONCAT(''%'', ?, ''%''))
+           AND fn_TextHas(`LoaiKH`.`TenLoaiKh`, ?)
+           AND fn_TextHas(`KhachHang`.`MaKH`, ?)
+           AND fn_TextHas(`KhachHang`.`TenKH`, ?)
+           AND fn_TextHas(`LoaiCV`.`TenLoaiCV`, ?)
+           AND fn_TextHas(`TinhTrangCV`.`TenTinhTrangCV`, ?)
            AND (IFNULL(?, '''') = '''' OR `CongViec`.`MucUuTien` = ?)
-           AND (IFNULL(?, '''') = '''' OR `NguoiThucHien`.`Name` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `NguoiLap`.`Name` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR DATE_FORMAT(`CongViec`.`NgayBatDau`, ''%d/%m/%Y'') LIKE CONCAT(''%'', ?, ''%''))',
-        IF(IFNULL(`Dynamic`, '') = '', '', CONCAT(' AND (', `Dynamic`, ')')));
-    EXECUTE IMMEDIATE statement USING `IDUser`, `IDUser`, `TenLoaiKH`, `TenLoaiKH`, `MaKH`, `MaKH`, `TenKH`, `TenKH`,
-        `TenLoaiCV`, `TenLoaiCV`, `TenTinhTrangCV`, `TenTinhTrangCV`, `MucUuTien`, `MucUuTien`,
-        `TenNguoiThucHien`, `TenNguoiThucHien`, `TenNguoiLap`, `TenNguoiLap`, `Ngay`, `Ngay`;
+           AND fn_TextHas(`NguoiThucHien`.`Name`, ?)
+           AND fn_TextHas(`NguoiLap`.`Name`, ?)
+           AND fn_DateHas(`CongViec`.`NgayBatDau`, ?)',
+        fn_AndDynamic(`Dynamic`));
+    EXECUTE IMMEDIATE statement USING `IDUser`, `IDUser`, `TenLoaiKH`, `MaKH`, `TenKH`, `TenLoaiCV`,
+        `TenTinhTrangCV`, `MucUuTien`, `MucUuTien`, `TenNguoiThucHien`, `TenNguoiLap`, `Ngay`;
 END //
 
 CREATE PROCEDURE usp_extend_SelectDonHangCondition(
@@ -97,15 +96,14 @@ BEGIN
          LEFT JOIN `LoaiDV` ON `LoaiDV`.`IDLoaiDV` = `DonHang`.`IDLoaiDV`
          LEFT JOIN `TinhTrangDonHang` ON `TinhTrangDonHang`.`IDTinhTrangDonHang` = `DonHang`.`IDTinhTrangDonHang`
          LEFT JOIN `User` AS `NguoiXuLy` ON `NguoiXuLy`.`IDUser` = `DonHang`.`IDNguoiXuLy`
-         WHERE (IFNULL(?, '''') = '''' OR `LoaiKH`.`TenLoaiKh` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `KhachHang`.`MaKH` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `KhachHang`.`TenKH` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `LoaiDV`.`TenLoaiDV` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `NguoiXuLy`.`Name` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR DATE_FORMAT(`DonHang`.`NgayTiepNhan`, ''%d/%m/%Y'') LIKE CONCAT(''%'', ?, ''%''))',
-        IF(IFNULL(`Dynamic`, '') = '', '', CONCAT(' AND (', `Dynamic`, ')')));
-    EXECUTE IMMEDIATE statement USING `TenLoaiKH`, `TenLoaiKH`, `MaKH`, `MaKH`, `TenKH`, `TenKH`,
-        `TenLoaiDV`, `TenLoaiDV`, `TenNguoiXuLy`, `TenNguoiXuLy`, `Ngay`, `Ngay`;
+         WHERE fn_TextHas(`LoaiKH`.`TenLoaiKh`, ?)
+           AND fn_TextHas(`KhachHang`.`MaKH`, ?)
+           AND fn_TextHas(`KhachHang`.`TenKH`, ?)
+           AND fn_TextHas(`LoaiDV`.`TenLoaiDV`, ?)
+           AND fn_TextHas(`NguoiXuLy`.`Name`, ?)
+           AND fn_DateHas(`DonHang`.`NgayTiepNhan`, ?)',
+        fn_AndDynamic(`Dynamic`));
+    EXECUTE IMMEDIATE statement USING `TenLoaiKH`, `MaKH`, `TenKH`, `TenLoaiDV`, `TenNguoiXuLy`, `Ngay`;
 END //
 
 CREATE PROCEDURE usp_extend_SelectDonHangThongKe(
@@ -124,13 +122,12 @@ BEGIN
          LEFT JOIN `LoaiDV` ON `LoaiDV`.`IDLoaiDV` = `DonHang`.`IDLoaiDV`
          LEFT JOIN `TinhTrangDonHang` ON `TinhTrangDonHang`.`IDTinhTrangDonHang` = `DonHang`.`IDTinhTrangDonHang`
          LEFT JOIN `User` AS `NguoiXuLy` ON `NguoiXuLy`.`IDUser` = `DonHang`.`IDNguoiXuLy`
-         WHERE (IFNULL(?, '''') = '''' OR `DonHang`.`SoDonHang` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `KhachHang`.`MaKH` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `KhachHang`.`TenKH` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR DATE_FORMAT(`DonHang`.`NgayTiepNhan`, ''%d/%m/%Y'') LIKE CONCAT(''%'', ?, ''%''))',
-        IF(IFNULL(`Dynamic`, '') = '', '', CONCAT(' AND (', `Dynamic`, ')')));
-    EXECUTE IMMEDIATE statement USING `SoDonHang`, `SoDonHang`, `MaKH`, `MaKH`, `TenKH`, `TenKH`,
-        `NgayTiepNhan`, `NgayTiepNhan`;
+         WHERE fn_TextHas(`DonHang`.`SoDonHang`, ?)
+           AND fn_TextHas(`KhachHang`.`MaKH`, ?)
+           AND fn_TextHas(`KhachHang`.`TenKH`, ?)
+           AND fn_DateHas(`DonHang`.`NgayTiepNhan`, ?)',
+        fn_AndDynamic(`Dynamic`));
+    EXECUTE IMMEDIATE statement USING `SoDonHang`, `MaKH`, `TenKH`, `NgayTiepNhan`;
 END //
 
 CREATE PROCEDURE usp_extend_SelectKhieuNaiCondition(
@@ -152,17 +149,16 @@ BEGIN
          LEFT JOIN `LoaiDV` ON `LoaiDV`.`IDLoaiDV` = `KhieuNai`.`IDLoaiDV`
          LEFT JOIN `TinhTrangKhieuNai` ON `TinhTrangKhieuNai`.`IDTinhTrangKhieuNai` = `KhieuNai`.`IDTinhTrang`
          LEFT JOIN `User` AS `NguoiThucHien` ON `NguoiThucHien`.`IDUser` = `KhieuNai`.`IDNguoiThucHien`
-         WHERE (IFNULL(?, '''') = '''' OR `LoaiKH`.`TenLoaiKh` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `KhachHang`.`MaKH` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `KhachHang`.`TenKH` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `LoaiDV`.`TenLoaiDV` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `TinhTrangKhieuNai`.`TenTinhTrangKhieuNai` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `NguoiThucHien`.`Name` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR DATE_FORMAT(`KhieuNai`.`NgayTiepNhan`, ''%d/%m/%Y'') LIKE CONCAT(''%'', ?, ''%''))',
-        IF(IFNULL(`Dynamic`, '') = '', '', CONCAT(' AND (', `Dynamic`, ')')));
-    EXECUTE IMMEDIATE statement USING `TenLoaiKH`, `TenLoaiKH`, `MaKH`, `MaKH`, `TenKH`, `TenKH`,
-        `TenLoaiDV`, `TenLoaiDV`, `TenTinhTrangKhieuNai`, `TenTinhTrangKhieuNai`,
-        `TenNguoiThucHien`, `TenNguoiThucHien`, `Ngay`, `Ngay`;
+         WHERE fn_TextHas(`LoaiKH`.`TenLoaiKh`, ?)
+           AND fn_TextHas(`KhachHang`.`MaKH`, ?)
+           AND fn_TextHas(`KhachHang`.`TenKH`, ?)
+           AND fn_TextHas(`LoaiDV`.`TenLoaiDV`, ?)
+           AND fn_TextHas(`TinhTrangKhieuNai`.`TenTinhTrangKhieuNai`, ?)
+           AND fn_TextHas(`NguoiThucHien`.`Name`, ?)
+           AND fn_DateHas(`KhieuNai`.`NgayTiepNhan`, ?)',
+        fn_AndDynamic(`Dynamic`));
+    EXECUTE IMMEDIATE statement USING `TenLoaiKH`, `MaKH`, `TenKH`, `TenLoaiDV`, `TenTinhTrangKhieuNai`,
+        `TenNguoiThucHien`, `Ngay`;
 END //
 
 CREATE PROCEDURE usp_extend_SelectKhieuNaiThongKe(
@@ -180,11 +176,11 @@ BEGIN
          LEFT JOIN `LoaiDV` ON `LoaiDV`.`IDLoaiDV` = `KhieuNai`.`IDLoaiDV`
          LEFT JOIN `TinhTrangKhieuNai` ON `TinhTrangKhieuNai`.`IDTinhTrangKhieuNai` = `KhieuNai`.`IDTinhTrang`
          LEFT JOIN `User` AS `NguoiThucHien` ON `NguoiThucHien`.`IDUser` = `KhieuNai`.`IDNguoiThucHien`
-         WHERE (IFNULL(?, '''') = '''' OR `KhachHang`.`MaKH` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR `KhachHang`.`TenKH` LIKE CONCAT(''%'', ?, ''%''))
-           AND (IFNULL(?, '''') = '''' OR DATE_FORMAT(`KhieuNai`.`NgayTiepNhan`, ''%d/%m/%Y'') LIKE CONCAT(''%'', ?, ''%''))',
-        IF(IFNULL(`Dynamic`, '') = '', '', CONCAT(' AND (', `Dynamic`, ')')));
-    EXECUTE IMMEDIATE statement USING `MaKH`, `MaKH`, `TenKH`, `TenKH`, `NgayTiepNhan`, `NgayTiepNhan`;
+         WHERE fn_TextHas(`KhachHang`.`MaKH`, ?)
+           AND fn_TextHas(`KhachHang`.`TenKH`, ?)
+           AND fn_DateHas(`KhieuNai`.`NgayTiepNhan`, ?)',
+        fn_AndDynamic(`Dynamic`));
+    EXECUTE IMMEDIATE statement USING `MaKH`, `TenKH`, `NgayTiepNhan`;
 END //
 
 CREATE PROCEDURE usp_extend_SelectLogCondition(IN `TableName` TEXT, IN `RowID` CHAR(36))

@@ -1,6 +1,7 @@
--- The six procedures that each entity's DAO calls, and the two functions that build their dynamic
--- WHERE and ORDER BY clauses (an empty text adds none). Inside a procedure an unqualified name that is
--- both a parameter and a column means the parameter, so columns are qualified or set through VALUES().
+-- The six procedures that each entity's DAO calls, the two functions that build their dynamic WHERE
+-- and ORDER BY clauses (an empty text adds none), and the filters that the usp_extend_* searches share.
+-- Inside a procedure an unqualified name that is both a parameter and a column means the parameter, so
+-- columns are qualified or set through VALUES().
 
 DELIMITER //
 
@@ -10,6 +11,21 @@ CREATE FUNCTION fn_Where(WhereCondition TEXT) RETURNS TEXT DETERMINISTIC
 CREATE FUNCTION fn_OrderBy(OrderByExpression TEXT) RETURNS TEXT DETERMINISTIC
     RETURN IF(IFNULL(OrderByExpression, '') = '', '', CONCAT(' ORDER BY ', OrderByExpression)) //
 
+-- Filters shared by the usp_extend_* searches. A text filter keeps every row when it is empty or NULL; a
+-- date filter matches the date written as dd/mm/yyyy, so "2024", "03/2024" and "15/03/2024" all work;
+-- a range includes both ends and has no upper bound when Den is 0 or less.
+CREATE FUNCTION fn_TextHas(Col TEXT, Val TEXT) RETURNS BOOLEAN DETERMINISTIC
+    RETURN IFNULL(Val, '') = '' OR Col LIKE CONCAT('%', Val, '%') //
+
+CREATE FUNCTION fn_DateHas(Col DATETIME, Val TEXT) RETURNS BOOLEAN DETERMINISTIC
+    RETURN IFNULL(Val, '') = '' OR DATE_FORMAT(Col, '%d/%m/%Y') LIKE CONCAT('%', Val, '%') //
+
+CREATE FUNCTION fn_InRange(Col DOUBLE, Tu DOUBLE, Den DOUBLE) RETURNS BOOLEAN DETERMINISTIC
+    RETURN Col >= Tu AND (Den <= 0 OR Col <= Den) //
+
+-- The caller's own condition, as ' AND (<Dynamic>)', or nothing when it is empty.
+CREATE FUNCTION fn_AndDynamic(Dynamic TEXT) RETURNS TEXT DETERMINISTIC
+    RETURN IF(IFNULL(Dynamic, '') = '', '', CONCAT(' AND (', Dynamic, ')')) //
 
 CREATE PROCEDURE usp_InsertActionLog(
     IN `IDActionLog` CHAR(36),
