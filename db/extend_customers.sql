@@ -128,132 +128,58 @@ END //
 
 -- Appendices that point at a contract: the rows with their contract's SoHopDong and NgayKy (named
 -- NgayKyHopDong where the appendix has a NgayKy of its own) and its customer; NgayKy filters the contract's.
+-- One procedure per appendix table, each running usp_extend_SelectPLConditionOf on its own table.
+
+CREATE PROCEDURE usp_extend_SelectPLConditionOf(
+    IN PL TEXT, IN NgayKyAs TEXT,
+    IN `TenLoaiKH` TEXT, IN `MaKH` TEXT, IN `TenKH` TEXT, IN `SoHD` TEXT, IN `NgayKy` TEXT, IN `Dynamic` TEXT)
+BEGIN
+    DECLARE statement TEXT DEFAULT CONCAT(
+        'SELECT ', PL, '.*, HopDong.SoHopDong, HopDong.NgayKy AS ', NgayKyAs, ', KhachHang.MaKH, KhachHang.TenKH, LoaiKH.TenLoaiKh
+         FROM ', PL, '
+         LEFT JOIN HopDong ON HopDong.IDHopDong = ', PL, '.IDHopDong
+         LEFT JOIN KhachHang ON KhachHang.IDKhachHang = HopDong.IDKhachHang
+         LEFT JOIN LoaiKH ON LoaiKH.IDLoaiKH = KhachHang.IDLoaiKH
+         WHERE fn_TextHas(LoaiKH.TenLoaiKh, ?) AND fn_TextHas(KhachHang.MaKH, ?) AND fn_TextHas(KhachHang.TenKH, ?)
+           AND fn_TextHas(HopDong.SoHopDong, ?) AND fn_DateHas(HopDong.NgayKy, ?)', fn_AndDynamic(Dynamic));
+    EXECUTE IMMEDIATE statement USING TenLoaiKH, MaKH, TenKH, SoHD, NgayKy;
+END //
 
 CREATE PROCEDURE usp_extend_SelectPLCplusCondition(
     IN `TenLoaiKH` TEXT, IN `MaKH` TEXT, IN `TenKH` TEXT, IN `SoHD` TEXT, IN `NgayKy` TEXT, IN `Dynamic` TEXT)
-BEGIN
-    DECLARE statement TEXT DEFAULT CONCAT(
-        'SELECT PLCplus.*, HopDong.SoHopDong, HopDong.NgayKy AS NgayKyHopDong, KhachHang.MaKH, KhachHang.TenKH, LoaiKH.TenLoaiKh
-         FROM PLCplus
-         LEFT JOIN HopDong ON HopDong.IDHopDong = PLCplus.IDHopDong
-         LEFT JOIN KhachHang ON KhachHang.IDKhachHang = HopDong.IDKhachHang
-         LEFT JOIN LoaiKH ON LoaiKH.IDLoaiKH = KhachHang.IDLoaiKH
-         WHERE fn_TextHas(LoaiKH.TenLoaiKh, ?) AND fn_TextHas(KhachHang.MaKH, ?) AND fn_TextHas(KhachHang.TenKH, ?)
-           AND fn_TextHas(HopDong.SoHopDong, ?) AND fn_DateHas(HopDong.NgayKy, ?)', fn_AndDynamic(Dynamic));
-    EXECUTE IMMEDIATE statement USING TenLoaiKH, MaKH, TenKH, SoHD, NgayKy;
-END //
+    CALL usp_extend_SelectPLConditionOf('PLCplus', 'NgayKyHopDong', TenLoaiKH, MaKH, TenKH, SoHD, NgayKy, Dynamic) //
 
 CREATE PROCEDURE usp_extend_SelectPLIMNCondition(
     IN `TenLoaiKH` TEXT, IN `MaKH` TEXT, IN `TenKH` TEXT, IN `SoHD` TEXT, IN `NgayKy` TEXT, IN `Dynamic` TEXT)
-BEGIN
-    DECLARE statement TEXT DEFAULT CONCAT(
-        'SELECT PLIMN.*, HopDong.SoHopDong, HopDong.NgayKy, KhachHang.MaKH, KhachHang.TenKH, LoaiKH.TenLoaiKh
-         FROM PLIMN
-         LEFT JOIN HopDong ON HopDong.IDHopDong = PLIMN.IDHopDong
-         LEFT JOIN KhachHang ON KhachHang.IDKhachHang = HopDong.IDKhachHang
-         LEFT JOIN LoaiKH ON LoaiKH.IDLoaiKH = KhachHang.IDLoaiKH
-         WHERE fn_TextHas(LoaiKH.TenLoaiKh, ?) AND fn_TextHas(KhachHang.MaKH, ?) AND fn_TextHas(KhachHang.TenKH, ?)
-           AND fn_TextHas(HopDong.SoHopDong, ?) AND fn_DateHas(HopDong.NgayKy, ?)', fn_AndDynamic(Dynamic));
-    EXECUTE IMMEDIATE statement USING TenLoaiKH, MaKH, TenKH, SoHD, NgayKy;
-END //
+    CALL usp_extend_SelectPLConditionOf('PLIMN', 'NgayKy', TenLoaiKH, MaKH, TenKH, SoHD, NgayKy, Dynamic) //
 
 CREATE PROCEDURE usp_extend_SelectPLInmarsatCondition(
     IN `TenLoaiKH` TEXT, IN `MaKH` TEXT, IN `TenKH` TEXT, IN `SoHD` TEXT, IN `NgayKy` TEXT, IN `Dynamic` TEXT)
-BEGIN
-    DECLARE statement TEXT DEFAULT CONCAT(
-        'SELECT PLInmarsat.*, HopDong.SoHopDong, HopDong.NgayKy AS NgayKyHopDong, KhachHang.MaKH, KhachHang.TenKH, LoaiKH.TenLoaiKh
-         FROM PLInmarsat
-         LEFT JOIN HopDong ON HopDong.IDHopDong = PLInmarsat.IDHopDong
-         LEFT JOIN KhachHang ON KhachHang.IDKhachHang = HopDong.IDKhachHang
-         LEFT JOIN LoaiKH ON LoaiKH.IDLoaiKH = KhachHang.IDLoaiKH
-         WHERE fn_TextHas(LoaiKH.TenLoaiKh, ?) AND fn_TextHas(KhachHang.MaKH, ?) AND fn_TextHas(KhachHang.TenKH, ?)
-           AND fn_TextHas(HopDong.SoHopDong, ?) AND fn_DateHas(HopDong.NgayKy, ?)', fn_AndDynamic(Dynamic));
-    EXECUTE IMMEDIATE statement USING TenLoaiKH, MaKH, TenKH, SoHD, NgayKy;
-END //
+    CALL usp_extend_SelectPLConditionOf('PLInmarsat', 'NgayKyHopDong', TenLoaiKH, MaKH, TenKH, SoHD, NgayKy, Dynamic) //
 
 CREATE PROCEDURE usp_extend_SelectPLKhacCondition(
     IN `TenLoaiKH` TEXT, IN `MaKH` TEXT, IN `TenKH` TEXT, IN `SoHD` TEXT, IN `NgayKy` TEXT, IN `Dynamic` TEXT)
-BEGIN
-    DECLARE statement TEXT DEFAULT CONCAT(
-        'SELECT PLKhac.*, HopDong.SoHopDong, HopDong.NgayKy, KhachHang.MaKH, KhachHang.TenKH, LoaiKH.TenLoaiKh
-         FROM PLKhac
-         LEFT JOIN HopDong ON HopDong.IDHopDong = PLKhac.IDHopdong
-         LEFT JOIN KhachHang ON KhachHang.IDKhachHang = HopDong.IDKhachHang
-         LEFT JOIN LoaiKH ON LoaiKH.IDLoaiKH = KhachHang.IDLoaiKH
-         WHERE fn_TextHas(LoaiKH.TenLoaiKh, ?) AND fn_TextHas(KhachHang.MaKH, ?) AND fn_TextHas(KhachHang.TenKH, ?)
-           AND fn_TextHas(HopDong.SoHopDong, ?) AND fn_DateHas(HopDong.NgayKy, ?)', fn_AndDynamic(Dynamic));
-    EXECUTE IMMEDIATE statement USING TenLoaiKH, MaKH, TenKH, SoHD, NgayKy;
-END //
+    CALL usp_extend_SelectPLConditionOf('PLKhac', 'NgayKy', TenLoaiKH, MaKH, TenKH, SoHD, NgayKy, Dynamic) //
 
 CREATE PROCEDURE usp_extend_SelectPLKyThuatCondition(
     IN `TenLoaiKH` TEXT, IN `MaKH` TEXT, IN `TenKH` TEXT, IN `SoHD` TEXT, IN `NgayKy` TEXT, IN `Dynamic` TEXT)
-BEGIN
-    DECLARE statement TEXT DEFAULT CONCAT(
-        'SELECT PLKyThuat.*, HopDong.SoHopDong, HopDong.NgayKy, KhachHang.MaKH, KhachHang.TenKH, LoaiKH.TenLoaiKh
-         FROM PLKyThuat
-         LEFT JOIN HopDong ON HopDong.IDHopDong = PLKyThuat.IDHopDong
-         LEFT JOIN KhachHang ON KhachHang.IDKhachHang = HopDong.IDKhachHang
-         LEFT JOIN LoaiKH ON LoaiKH.IDLoaiKH = KhachHang.IDLoaiKH
-         WHERE fn_TextHas(LoaiKH.TenLoaiKh, ?) AND fn_TextHas(KhachHang.MaKH, ?) AND fn_TextHas(KhachHang.TenKH, ?)
-           AND fn_TextHas(HopDong.SoHopDong, ?) AND fn_DateHas(HopDong.NgayKy, ?)', fn_AndDynamic(Dynamic));
-    EXECUTE IMMEDIATE statement USING TenLoaiKH, MaKH, TenKH, SoHD, NgayKy;
-END //
+    CALL usp_extend_SelectPLConditionOf('PLKyThuat', 'NgayKy', TenLoaiKH, MaKH, TenKH, SoHD, NgayKy, Dynamic) //
 
 CREATE PROCEDURE usp_extend_SelectPLKyThuatThietBiCondition(
     IN `TenLoaiKH` TEXT, IN `MaKH` TEXT, IN `TenKH` TEXT, IN `SoHD` TEXT, IN `NgayKy` TEXT, IN `Dynamic` TEXT)
-BEGIN
-    DECLARE statement TEXT DEFAULT CONCAT(
-        'SELECT PLKyThuatThietBi.*, HopDong.SoHopDong, HopDong.NgayKy, KhachHang.MaKH, KhachHang.TenKH, LoaiKH.TenLoaiKh
-         FROM PLKyThuatThietBi
-         LEFT JOIN HopDong ON HopDong.IDHopDong = PLKyThuatThietBi.IDHopDong
-         LEFT JOIN KhachHang ON KhachHang.IDKhachHang = HopDong.IDKhachHang
-         LEFT JOIN LoaiKH ON LoaiKH.IDLoaiKH = KhachHang.IDLoaiKH
-         WHERE fn_TextHas(LoaiKH.TenLoaiKh, ?) AND fn_TextHas(KhachHang.MaKH, ?) AND fn_TextHas(KhachHang.TenKH, ?)
-           AND fn_TextHas(HopDong.SoHopDong, ?) AND fn_DateHas(HopDong.NgayKy, ?)', fn_AndDynamic(Dynamic));
-    EXECUTE IMMEDIATE statement USING TenLoaiKH, MaKH, TenKH, SoHD, NgayKy;
-END //
+    CALL usp_extend_SelectPLConditionOf('PLKyThuatThietBi', 'NgayKy', TenLoaiKH, MaKH, TenKH, SoHD, NgayKy, Dynamic) //
 
 CREATE PROCEDURE usp_extend_SelectPLMMSICondition(
     IN `TenLoaiKH` TEXT, IN `MaKH` TEXT, IN `TenKH` TEXT, IN `SoHD` TEXT, IN `NgayKy` TEXT, IN `Dynamic` TEXT)
-BEGIN
-    DECLARE statement TEXT DEFAULT CONCAT(
-        'SELECT PLMMSI.*, HopDong.SoHopDong, HopDong.NgayKy, KhachHang.MaKH, KhachHang.TenKH, LoaiKH.TenLoaiKh
-         FROM PLMMSI
-         LEFT JOIN HopDong ON HopDong.IDHopDong = PLMMSI.IDHopDong
-         LEFT JOIN KhachHang ON KhachHang.IDKhachHang = HopDong.IDKhachHang
-         LEFT JOIN LoaiKH ON LoaiKH.IDLoaiKH = KhachHang.IDLoaiKH
-         WHERE fn_TextHas(LoaiKH.TenLoaiKh, ?) AND fn_TextHas(KhachHang.MaKH, ?) AND fn_TextHas(KhachHang.TenKH, ?)
-           AND fn_TextHas(HopDong.SoHopDong, ?) AND fn_DateHas(HopDong.NgayKy, ?)', fn_AndDynamic(Dynamic));
-    EXECUTE IMMEDIATE statement USING TenLoaiKH, MaKH, TenKH, SoHD, NgayKy;
-END //
+    CALL usp_extend_SelectPLConditionOf('PLMMSI', 'NgayKy', TenLoaiKH, MaKH, TenKH, SoHD, NgayKy, Dynamic) //
 
 CREATE PROCEDURE usp_extend_SelectPLVT02Condition(
     IN `TenLoaiKH` TEXT, IN `MaKH` TEXT, IN `TenKH` TEXT, IN `SoHD` TEXT, IN `NgayKy` TEXT, IN `Dynamic` TEXT)
-BEGIN
-    DECLARE statement TEXT DEFAULT CONCAT(
-        'SELECT PLVT02.*, HopDong.SoHopDong, HopDong.NgayKy AS NgayKyHopDong, KhachHang.MaKH, KhachHang.TenKH, LoaiKH.TenLoaiKh
-         FROM PLVT02
-         LEFT JOIN HopDong ON HopDong.IDHopDong = PLVT02.IDHopDong
-         LEFT JOIN KhachHang ON KhachHang.IDKhachHang = HopDong.IDKhachHang
-         LEFT JOIN LoaiKH ON LoaiKH.IDLoaiKH = KhachHang.IDLoaiKH
-         WHERE fn_TextHas(LoaiKH.TenLoaiKh, ?) AND fn_TextHas(KhachHang.MaKH, ?) AND fn_TextHas(KhachHang.TenKH, ?)
-           AND fn_TextHas(HopDong.SoHopDong, ?) AND fn_DateHas(HopDong.NgayKy, ?)', fn_AndDynamic(Dynamic));
-    EXECUTE IMMEDIATE statement USING TenLoaiKH, MaKH, TenKH, SoHD, NgayKy;
-END //
+    CALL usp_extend_SelectPLConditionOf('PLVT02', 'NgayKyHopDong', TenLoaiKH, MaKH, TenKH, SoHD, NgayKy, Dynamic) //
 
 CREATE PROCEDURE usp_extend_SelectPLVTDHangHaiCondition(
     IN `TenLoaiKH` TEXT, IN `MaKH` TEXT, IN `TenKH` TEXT, IN `SoHD` TEXT, IN `NgayKy` TEXT, IN `Dynamic` TEXT)
-BEGIN
-    DECLARE statement TEXT DEFAULT CONCAT(
-        'SELECT PLVTDHangHai.*, HopDong.SoHopDong, HopDong.NgayKy AS NgayKyHopDong, KhachHang.MaKH, KhachHang.TenKH, LoaiKH.TenLoaiKh
-         FROM PLVTDHangHai
-         LEFT JOIN HopDong ON HopDong.IDHopDong = PLVTDHangHai.IDHopDong
-         LEFT JOIN KhachHang ON KhachHang.IDKhachHang = HopDong.IDKhachHang
-         LEFT JOIN LoaiKH ON LoaiKH.IDLoaiKH = KhachHang.IDLoaiKH
-         WHERE fn_TextHas(LoaiKH.TenLoaiKh, ?) AND fn_TextHas(KhachHang.MaKH, ?) AND fn_TextHas(KhachHang.TenKH, ?)
-           AND fn_TextHas(HopDong.SoHopDong, ?) AND fn_DateHas(HopDong.NgayKy, ?)', fn_AndDynamic(Dynamic));
-    EXECUTE IMMEDIATE statement USING TenLoaiKH, MaKH, TenKH, SoHD, NgayKy;
-END //
+    CALL usp_extend_SelectPLConditionOf('PLVTDHangHai', 'NgayKyHopDong', TenLoaiKH, MaKH, TenKH, SoHD, NgayKy, Dynamic) //
 
 -- Statistics of the appendices
 
