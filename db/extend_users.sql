@@ -78,7 +78,9 @@ BEGIN
         `TenTinhTrangCV`, `MucUuTien`, `MucUuTien`, `TenNguoiThucHien`, `TenNguoiLap`, `Ngay`;
 END //
 
-CREATE PROCEDURE usp_extend_SelectDonHangCondition(
+-- The orders of both DonHang searches; an empty filter keeps every row.
+CREATE PROCEDURE usp_extend_SelectDonHangOf(
+    IN `SoDonHang` TEXT,
     IN `TenLoaiKH` TEXT,
     IN `MaKH` TEXT,
     IN `TenKH` TEXT,
@@ -96,15 +98,26 @@ BEGIN
          LEFT JOIN `LoaiDV` ON `LoaiDV`.`IDLoaiDV` = `DonHang`.`IDLoaiDV`
          LEFT JOIN `TinhTrangDonHang` ON `TinhTrangDonHang`.`IDTinhTrangDonHang` = `DonHang`.`IDTinhTrangDonHang`
          LEFT JOIN `User` AS `NguoiXuLy` ON `NguoiXuLy`.`IDUser` = `DonHang`.`IDNguoiXuLy`
-         WHERE fn_TextHas(`LoaiKH`.`TenLoaiKh`, ?)
+         WHERE fn_TextHas(`DonHang`.`SoDonHang`, ?)
+           AND fn_TextHas(`LoaiKH`.`TenLoaiKh`, ?)
            AND fn_TextHas(`KhachHang`.`MaKH`, ?)
            AND fn_TextHas(`KhachHang`.`TenKH`, ?)
            AND fn_TextHas(`LoaiDV`.`TenLoaiDV`, ?)
            AND fn_TextHas(`NguoiXuLy`.`Name`, ?)
            AND fn_DateHas(`DonHang`.`NgayTiepNhan`, ?)',
         fn_AndDynamic(`Dynamic`));
-    EXECUTE IMMEDIATE statement USING `TenLoaiKH`, `MaKH`, `TenKH`, `TenLoaiDV`, `TenNguoiXuLy`, `Ngay`;
+    EXECUTE IMMEDIATE statement USING `SoDonHang`, `TenLoaiKH`, `MaKH`, `TenKH`, `TenLoaiDV`, `TenNguoiXuLy`, `Ngay`;
 END //
+
+CREATE PROCEDURE usp_extend_SelectDonHangCondition(
+    IN `TenLoaiKH` TEXT,
+    IN `MaKH` TEXT,
+    IN `TenKH` TEXT,
+    IN `TenLoaiDV` TEXT,
+    IN `TenNguoiXuLy` TEXT,
+    IN `Ngay` TEXT,
+    IN `Dynamic` TEXT)
+    CALL usp_extend_SelectDonHangOf('', `TenLoaiKH`, `MaKH`, `TenKH`, `TenLoaiDV`, `TenNguoiXuLy`, `Ngay`, `Dynamic`) //
 
 CREATE PROCEDURE usp_extend_SelectDonHangThongKe(
     IN `SoDonHang` TEXT,
@@ -112,23 +125,7 @@ CREATE PROCEDURE usp_extend_SelectDonHangThongKe(
     IN `TenKH` TEXT,
     IN `NgayTiepNhan` TEXT,
     IN `Dynamic` TEXT)
-BEGIN
-    DECLARE statement TEXT DEFAULT CONCAT(
-        'SELECT `DonHang`.*, `KhachHang`.`MaKH`, `KhachHang`.`TenKH`, `LoaiKH`.`TenLoaiKh`, `LoaiDV`.`TenLoaiDV`,
-                `TinhTrangDonHang`.`TenTinhTrangDonHang`, `NguoiXuLy`.`Name` AS `TenNguoiXuLy`
-         FROM `DonHang`
-         LEFT JOIN `KhachHang` ON `KhachHang`.`IDKhachHang` = `DonHang`.`IDKhachHang`
-         LEFT JOIN `LoaiKH` ON `LoaiKH`.`IDLoaiKH` = `KhachHang`.`IDLoaiKH`
-         LEFT JOIN `LoaiDV` ON `LoaiDV`.`IDLoaiDV` = `DonHang`.`IDLoaiDV`
-         LEFT JOIN `TinhTrangDonHang` ON `TinhTrangDonHang`.`IDTinhTrangDonHang` = `DonHang`.`IDTinhTrangDonHang`
-         LEFT JOIN `User` AS `NguoiXuLy` ON `NguoiXuLy`.`IDUser` = `DonHang`.`IDNguoiXuLy`
-         WHERE fn_TextHas(`DonHang`.`SoDonHang`, ?)
-           AND fn_TextHas(`KhachHang`.`MaKH`, ?)
-           AND fn_TextHas(`KhachHang`.`TenKH`, ?)
-           AND fn_DateHas(`DonHang`.`NgayTiepNhan`, ?)',
-        fn_AndDynamic(`Dynamic`));
-    EXECUTE IMMEDIATE statement USING `SoDonHang`, `MaKH`, `TenKH`, `NgayTiepNhan`;
-END //
+    CALL usp_extend_SelectDonHangOf(`SoDonHang`, '', `MaKH`, `TenKH`, '', '', `NgayTiepNhan`, `Dynamic`) //
 
 CREATE PROCEDURE usp_extend_SelectKhieuNaiCondition(
     IN `TenLoaiKH` TEXT,
@@ -166,22 +163,7 @@ CREATE PROCEDURE usp_extend_SelectKhieuNaiThongKe(
     IN `TenKH` TEXT,
     IN `NgayTiepNhan` TEXT,
     IN `Dynamic` TEXT)
-BEGIN
-    DECLARE statement TEXT DEFAULT CONCAT(
-        'SELECT `KhieuNai`.*, `KhachHang`.`MaKH`, `KhachHang`.`TenKH`, `LoaiKH`.`TenLoaiKh`, `LoaiDV`.`TenLoaiDV`,
-                `TinhTrangKhieuNai`.`TenTinhTrangKhieuNai`, `NguoiThucHien`.`Name` AS `TenNguoiThucHien`
-         FROM `KhieuNai`
-         LEFT JOIN `KhachHang` ON `KhachHang`.`IDKhachHang` = `KhieuNai`.`IDKhachHang`
-         LEFT JOIN `LoaiKH` ON `LoaiKH`.`IDLoaiKH` = `KhachHang`.`IDLoaiKH`
-         LEFT JOIN `LoaiDV` ON `LoaiDV`.`IDLoaiDV` = `KhieuNai`.`IDLoaiDV`
-         LEFT JOIN `TinhTrangKhieuNai` ON `TinhTrangKhieuNai`.`IDTinhTrangKhieuNai` = `KhieuNai`.`IDTinhTrang`
-         LEFT JOIN `User` AS `NguoiThucHien` ON `NguoiThucHien`.`IDUser` = `KhieuNai`.`IDNguoiThucHien`
-         WHERE fn_TextHas(`KhachHang`.`MaKH`, ?)
-           AND fn_TextHas(`KhachHang`.`TenKH`, ?)
-           AND fn_DateHas(`KhieuNai`.`NgayTiepNhan`, ?)',
-        fn_AndDynamic(`Dynamic`));
-    EXECUTE IMMEDIATE statement USING `MaKH`, `TenKH`, `NgayTiepNhan`;
-END //
+    CALL usp_extend_SelectKhieuNaiCondition('', `MaKH`, `TenKH`, '', '', '', `NgayTiepNhan`, `Dynamic`) //
 
 CREATE PROCEDURE usp_extend_SelectLogCondition(IN `TableName` TEXT, IN `RowID` CHAR(36))
 BEGIN
