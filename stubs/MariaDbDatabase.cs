@@ -2,6 +2,8 @@
 // the MySqlConnector package. Only the members that the DAOs call.
 using System;
 using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
 using GALRIVAN.Interface;
 using MySqlConnector;
 
@@ -9,6 +11,9 @@ namespace GALRIVAN.Data
 {
     public class MariaDbDatabase : IDatabase
     {
+        private const string Operand = @"N?'(?:[^']|'')*'|@\w+";
+        private static readonly Regex StringChain = new Regex("(?:" + Operand + @")(?:\s*\+\s*(?:" + Operand + "))+");
+
         /// <summary>The private instance that db/start.sh starts.</summary>
         public const string DefaultConnectionString =
             "Server=127.0.0.1;Port=3307;Database=fensatro;User ID=fensatro;Password=fensatro";
@@ -101,6 +106,12 @@ namespace GALRIVAN.Data
 
         private static MySqlCommand CreateCommand(IDbConnection con, IDbTransaction ts, string sql, CommandType type, IDbDataParameter[] parameters)
         {
+            // SQL Server joins strings with +, which MariaDB adds as numbers: such a chain of given text becomes CONCAT.
+            if (type == CommandType.Text)
+            {
+                sql = StringChain.Replace(sql, m => !m.Value.Contains("'") ? m.Value
+                    : "CONCAT(" + string.Join(", ", Regex.Matches(m.Value, Operand).Select(o => o.Value)) + ")");
+            }
             MySqlCommand command = new MySqlCommand(sql, (MySqlConnection)con, (MySqlTransaction)ts);
             command.CommandType = type;
             foreach (IDbDataParameter parameter in parameters)

@@ -375,5 +375,20 @@ namespace GALRIVAN.Fensatro.DAO.Tests
             Assert.False(CheckUnique("C-" + tag, new List<string> { "C-" + tag }));
             Assert.True(CheckUnique("", new List<string> { "" }));
         }
+
+        [Fact]
+        public void GeneralCheckUnique_WithLike_ConcatenatesThePattern()
+        {
+            string tag = NewTag();
+            LoaiDV mine = SaveLoaiDV("Hải Âu " + tag), taken = SaveLoaiDV("Sao Biển " + tag);
+            bool CheckUnique(string value)
+            {
+                return new GeneralDAO(Db.Database).CheckUnique(value, "TenLoaiDV", "LoaiDV", "IDLoaiDV", mine.Id, null, "like");
+            }
+
+            Assert.False(CheckUnique("Biển " + tag));
+            Assert.True(CheckUnique("Âu " + tag));
+            Assert.True(CheckUnique("Mây " + tag));
+        }
     }
 }
