@@ -8,7 +8,7 @@ DELIMITER //
 CREATE PROCEDURE usp_extend_UserLogin(IN `Username` TEXT, IN `Password` TEXT)
 BEGIN
     SELECT `User`.* FROM `User`
-    WHERE `User`.`Username` = `Username` AND `User`.`Password` = `Password`;
+    WHERE `User`.`Username` = `Username` AND `User`.`Password` = `Password` COLLATE utf8mb4_nopad_bin;
 END //
 
 CREATE PROCEDURE usp_extend_SelectUserCondition(
@@ -184,15 +184,15 @@ CREATE PROCEDURE usp_extend_Report_BaoCaoTongHop(IN `From` DATETIME, IN `To` DAT
 BEGIN
     SELECT `LoaiDV`.`IDLoaiDV`, `LoaiDV`.`TenLoaiDV`,
         (SELECT COUNT(*) FROM `HopDong`
-         WHERE `HopDong`.`IDLoaiDV` = `LoaiDV`.`IDLoaiDV` AND `HopDong`.`NgayKy` BETWEEN `From` AND `To`) AS `SoHopDongMoi`,
+         WHERE `HopDong`.`IDLoaiDV` = `LoaiDV`.`IDLoaiDV` AND DATE(`HopDong`.`NgayKy`) BETWEEN DATE(`From`) AND DATE(`To`)) AS `SoHopDongMoi`,
         (SELECT COUNT(*) FROM `HopDong`
-         WHERE `HopDong`.`IDLoaiDV` = `LoaiDV`.`IDLoaiDV` AND `HopDong`.`NgayThanhLy` BETWEEN `From` AND `To`) AS `SoHopDongThanhLy`,
+         WHERE `HopDong`.`IDLoaiDV` = `LoaiDV`.`IDLoaiDV` AND DATE(`HopDong`.`NgayThanhLy`) BETWEEN DATE(`From`) AND DATE(`To`)) AS `SoHopDongThanhLy`,
         (SELECT IFNULL(SUM(`HopDong`.`TienDV`), 0) FROM `HopDong`
-         WHERE `HopDong`.`IDLoaiDV` = `LoaiDV`.`IDLoaiDV` AND `HopDong`.`NgayKy` BETWEEN `From` AND `To`) AS `TongTienDV`,
+         WHERE `HopDong`.`IDLoaiDV` = `LoaiDV`.`IDLoaiDV` AND DATE(`HopDong`.`NgayKy`) BETWEEN DATE(`From`) AND DATE(`To`)) AS `TongTienDV`,
         (SELECT COUNT(*) FROM `DonHang`
-         WHERE `DonHang`.`IDLoaiDV` = `LoaiDV`.`IDLoaiDV` AND `DonHang`.`NgayTiepNhan` BETWEEN `From` AND `To`) AS `SoDonHang`,
+         WHERE `DonHang`.`IDLoaiDV` = `LoaiDV`.`IDLoaiDV` AND DATE(`DonHang`.`NgayTiepNhan`) BETWEEN DATE(`From`) AND DATE(`To`)) AS `SoDonHang`,
         (SELECT COUNT(*) FROM `KhieuNai`
-         WHERE `KhieuNai`.`IDLoaiDV` = `LoaiDV`.`IDLoaiDV` AND `KhieuNai`.`NgayTiepNhan` BETWEEN `From` AND `To`) AS `SoKhieuNai`
+         WHERE `KhieuNai`.`IDLoaiDV` = `LoaiDV`.`IDLoaiDV` AND DATE(`KhieuNai`.`NgayTiepNhan`) BETWEEN DATE(`From`) AND DATE(`To`)) AS `SoKhieuNai`
     FROM `LoaiDV`
     ORDER BY `LoaiDV`.`TenLoaiDV`;
 END //

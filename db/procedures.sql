@@ -17,7 +17,7 @@ CREATE FUNCTION fn_OrderBy(OrderByExpression TEXT) RETURNS TEXT DETERMINISTIC
 CREATE FUNCTION fn_TextHas(Col TEXT, Val TEXT) RETURNS BOOLEAN DETERMINISTIC
     RETURN IFNULL(Val, '') = '' OR Col LIKE CONCAT('%', Val, '%') //
 
-CREATE FUNCTION fn_DateHas(Col DATETIME, Val TEXT) RETURNS BOOLEAN DETERMINISTIC
+CREATE FUNCTION fn_DateHas(Col DATETIME(3), Val TEXT) RETURNS BOOLEAN DETERMINISTIC
     RETURN IFNULL(Val, '') = '' OR DATE_FORMAT(Col, '%d/%m/%Y') LIKE CONCAT('%', Val, '%') //
 
 CREATE FUNCTION fn_InRange(Col DOUBLE, Tu DOUBLE, Den DOUBLE) RETURNS BOOLEAN DETERMINISTIC
@@ -31,7 +31,7 @@ CREATE PROCEDURE usp_InsertActionLog(
     IN `IDActionLog` CHAR(36),
     IN `Username` TEXT,
     IN `ActionLogName` TEXT,
-    IN `ActionLogTime` DATETIME)
+    IN `ActionLogTime` DATETIME(3))
 BEGIN
     INSERT INTO `ActionLog` (`IDActionLog`, `Username`, `ActionLogName`, `ActionLogTime`)
     VALUES (`IDActionLog`, `Username`, `ActionLogName`, `ActionLogTime`);
@@ -41,7 +41,7 @@ CREATE PROCEDURE usp_InsertUpdateActionLog(
     IN `IDActionLog` CHAR(36),
     IN `Username` TEXT,
     IN `ActionLogName` TEXT,
-    IN `ActionLogTime` DATETIME)
+    IN `ActionLogTime` DATETIME(3))
 BEGIN
     INSERT INTO `ActionLog` (`IDActionLog`, `Username`, `ActionLogName`, `ActionLogTime`)
     VALUES (`IDActionLog`, `Username`, `ActionLogName`, `ActionLogTime`)
@@ -209,9 +209,9 @@ CREATE PROCEDURE usp_InsertCongViec(
     IN `MucUuTien` INT,
     IN `IDLoaiCV` CHAR(36),
     IN `IDTinhTrang` CHAR(36),
-    IN `NgayBatDau` DATETIME,
-    IN `NgayKetThuc` DATETIME,
-    IN `NgayHetHan` DATETIME,
+    IN `NgayBatDau` DATETIME(3),
+    IN `NgayKetThuc` DATETIME(3),
+    IN `NgayHetHan` DATETIME(3),
     IN `IDNguoiLap` CHAR(36),
     IN `IDNguoiThucHien` CHAR(36),
     IN `GhiChu` TEXT,
@@ -232,9 +232,9 @@ CREATE PROCEDURE usp_InsertUpdateCongViec(
     IN `MucUuTien` INT,
     IN `IDLoaiCV` CHAR(36),
     IN `IDTinhTrang` CHAR(36),
-    IN `NgayBatDau` DATETIME,
-    IN `NgayKetThuc` DATETIME,
-    IN `NgayHetHan` DATETIME,
+    IN `NgayBatDau` DATETIME(3),
+    IN `NgayKetThuc` DATETIME(3),
+    IN `NgayHetHan` DATETIME(3),
     IN `IDNguoiLap` CHAR(36),
     IN `IDNguoiThucHien` CHAR(36),
     IN `GhiChu` TEXT,
@@ -394,7 +394,7 @@ END //
 CREATE PROCEDURE usp_InsertDonHang(
     IN `IDDonHang` CHAR(36),
     IN `SoDonHang` TEXT,
-    IN `NgayTiepNhan` DATETIME,
+    IN `NgayTiepNhan` DATETIME(3),
     IN `IDKhachHang` CHAR(36),
     IN `IDLoaiDV` CHAR(36),
     IN `NoiDung` TEXT,
@@ -412,7 +412,7 @@ END //
 CREATE PROCEDURE usp_InsertUpdateDonHang(
     IN `IDDonHang` CHAR(36),
     IN `SoDonHang` TEXT,
-    IN `NgayTiepNhan` DATETIME,
+    IN `NgayTiepNhan` DATETIME(3),
     IN `IDKhachHang` CHAR(36),
     IN `IDLoaiDV` CHAR(36),
     IN `NoiDung` TEXT,
@@ -523,8 +523,8 @@ CREATE PROCEDURE usp_InsertEPIRB(
     IN `IDChungLoaiTB` CHAR(36),
     IN `Serial` TEXT,
     IN `IDNhaSXTB` CHAR(36),
-    IN `NgayHetHanPin` DATETIME,
-    IN `NgayHetHanThietBiPhong` DATETIME,
+    IN `NgayHetHanPin` DATETIME(3),
+    IN `NgayHetHanThietBiPhong` DATETIME(3),
     IN `GhiChu` TEXT)
 BEGIN
     INSERT INTO `EPIRB` (`IDEPIRB`, `Code`, `IDPLMMSI`, `IDChungLoaiTB`, `Serial`, `IDNhaSXTB`, `NgayHetHanPin`, `NgayHetHanThietBiPhong`, `GhiChu`)
@@ -538,8 +538,8 @@ CREATE PROCEDURE usp_InsertUpdateEPIRB(
     IN `IDChungLoaiTB` CHAR(36),
     IN `Serial` TEXT,
     IN `IDNhaSXTB` CHAR(36),
-    IN `NgayHetHanPin` DATETIME,
-    IN `NgayHetHanThietBiPhong` DATETIME,
+    IN `NgayHetHanPin` DATETIME(3),
+    IN `NgayHetHanThietBiPhong` DATETIME(3),
     IN `GhiChu` TEXT)
 BEGIN
     INSERT INTO `EPIRB` (`IDEPIRB`, `Code`, `IDPLMMSI`, `IDChungLoaiTB`, `Serial`, `IDNhaSXTB`, `NgayHetHanPin`, `NgayHetHanThietBiPhong`, `GhiChu`)
@@ -713,15 +713,15 @@ CREATE PROCEDURE usp_InsertHopDong(
     IN `SoHopDong` TEXT,
     IN `IDTienTe` CHAR(36),
     IN `TyGia` DOUBLE,
-    IN `NgayKy` DATETIME,
+    IN `NgayKy` DATETIME(3),
     IN `IDDonViKy` CHAR(36),
-    IN `NgayThanhLy` DATETIME,
+    IN `NgayThanhLy` DATETIME(3),
     IN `LyDoThanhLy` TEXT,
     IN `DaGuiHoaDon` INT,
     IN `GhiChu` TEXT,
     IN `TienDV` DOUBLE,
     IN `TenPhuongTien` TEXT,
-    IN `NgayHetHan` DATETIME)
+    IN `NgayHetHan` DATETIME(3))
 BEGIN
     INSERT INTO `HopDong` (`IDHopDong`, `IDLoaiDV`, `IDKhachHang`, `SoHopDong`, `IDTienTe`, `TyGia`, `NgayKy`, `IDDonViKy`, `NgayThanhLy`, `LyDoThanhLy`, `DaGuiHoaDon`, `GhiChu`, `TienDV`, `TenPhuongTien`, `NgayHetHan`)
     VALUES (`IDHopDong`, `IDLoaiDV`, `IDKhachHang`, `SoHopDong`, `IDTienTe`, `TyGia`, `NgayKy`, `IDDonViKy`, `NgayThanhLy`, `LyDoThanhLy`, `DaGuiHoaDon`, `GhiChu`, `TienDV`, `TenPhuongTien`, `NgayHetHan`);
@@ -734,15 +734,15 @@ CREATE PROCEDURE usp_InsertUpdateHopDong(
     IN `SoHopDong` TEXT,
     IN `IDTienTe` CHAR(36),
     IN `TyGia` DOUBLE,
-    IN `NgayKy` DATETIME,
+    IN `NgayKy` DATETIME(3),
     IN `IDDonViKy` CHAR(36),
-    IN `NgayThanhLy` DATETIME,
+    IN `NgayThanhLy` DATETIME(3),
     IN `LyDoThanhLy` TEXT,
     IN `DaGuiHoaDon` INT,
     IN `GhiChu` TEXT,
     IN `TienDV` DOUBLE,
     IN `TenPhuongTien` TEXT,
-    IN `NgayHetHan` DATETIME)
+    IN `NgayHetHan` DATETIME(3))
 BEGIN
     INSERT INTO `HopDong` (`IDHopDong`, `IDLoaiDV`, `IDKhachHang`, `SoHopDong`, `IDTienTe`, `TyGia`, `NgayKy`, `IDDonViKy`, `NgayThanhLy`, `LyDoThanhLy`, `DaGuiHoaDon`, `GhiChu`, `TienDV`, `TenPhuongTien`, `NgayHetHan`)
     VALUES (`IDHopDong`, `IDLoaiDV`, `IDKhachHang`, `SoHopDong`, `IDTienTe`, `TyGia`, `NgayKy`, `IDDonViKy`, `NgayThanhLy`, `LyDoThanhLy`, `DaGuiHoaDon`, `GhiChu`, `TienDV`, `TenPhuongTien`, `NgayHetHan`)
@@ -938,7 +938,7 @@ CREATE PROCEDURE usp_InsertKhieuNai(
     IN `IDTinhTrang` CHAR(36),
     IN `NoiDung` TEXT,
     IN `IDNguoiThucHien` CHAR(36),
-    IN `NgayTiepNhan` DATETIME,
+    IN `NgayTiepNhan` DATETIME(3),
     IN `NguoiLienHe` TEXT,
     IN `NoiDungXuLy` TEXT,
     IN `NguoiXuLy` TEXT)
@@ -954,7 +954,7 @@ CREATE PROCEDURE usp_InsertUpdateKhieuNai(
     IN `IDTinhTrang` CHAR(36),
     IN `NoiDung` TEXT,
     IN `IDNguoiThucHien` CHAR(36),
-    IN `NgayTiepNhan` DATETIME,
+    IN `NgayTiepNhan` DATETIME(3),
     IN `NguoiLienHe` TEXT,
     IN `NoiDungXuLy` TEXT,
     IN `NguoiXuLy` TEXT)
@@ -1525,7 +1525,7 @@ CREATE PROCEDURE usp_InsertLog(
     IN `IDRow` CHAR(36),
     IN `Table` TEXT,
     IN `IDNguoiUpdate` CHAR(36),
-    IN `NgayUpdate` DATETIME,
+    IN `NgayUpdate` DATETIME(3),
     IN `Username` TEXT)
 BEGIN
     INSERT INTO `Log` (`IDLog`, `IDRow`, `Table`, `IDNguoiUpdate`, `NgayUpdate`, `Username`)
@@ -1537,7 +1537,7 @@ CREATE PROCEDURE usp_InsertUpdateLog(
     IN `IDRow` CHAR(36),
     IN `Table` TEXT,
     IN `IDNguoiUpdate` CHAR(36),
-    IN `NgayUpdate` DATETIME,
+    IN `NgayUpdate` DATETIME(3),
     IN `Username` TEXT)
 BEGIN
     INSERT INTO `Log` (`IDLog`, `IDRow`, `Table`, `IDNguoiUpdate`, `NgayUpdate`, `Username`)
@@ -1574,7 +1574,7 @@ END //
 
 CREATE PROCEDURE usp_InsertLogError(
     IN `IDLogError` CHAR(36),
-    IN `InDate` DATETIME,
+    IN `InDate` DATETIME(3),
     IN `IDUser` CHAR(36),
     IN `Username` TEXT,
     IN `Message` TEXT)
@@ -1585,7 +1585,7 @@ END //
 
 CREATE PROCEDURE usp_InsertUpdateLogError(
     IN `IDLogError` CHAR(36),
-    IN `InDate` DATETIME,
+    IN `InDate` DATETIME(3),
     IN `IDUser` CHAR(36),
     IN `Username` TEXT,
     IN `Message` TEXT)
@@ -1754,7 +1754,7 @@ CREATE PROCEDURE usp_InsertNguoiLienHe(
     IN `HoTen` TEXT,
     IN `IDChucVu` CHAR(36),
     IN `IDPhongBan` CHAR(36),
-    IN `NgaySinh` DATETIME,
+    IN `NgaySinh` DATETIME(3),
     IN `DienThoaiCoQuan` TEXT,
     IN `Fax` TEXT,
     IN `DienThoaiNha` TEXT,
@@ -1774,7 +1774,7 @@ CREATE PROCEDURE usp_InsertUpdateNguoiLienHe(
     IN `HoTen` TEXT,
     IN `IDChucVu` CHAR(36),
     IN `IDPhongBan` CHAR(36),
-    IN `NgaySinh` DATETIME,
+    IN `NgaySinh` DATETIME(3),
     IN `DienThoaiCoQuan` TEXT,
     IN `Fax` TEXT,
     IN `DienThoaiNha` TEXT,
@@ -2137,10 +2137,10 @@ CREATE PROCEDURE usp_InsertPLCplus(
     IN `IDPLCplus` CHAR(36),
     IN `IDHopDong` CHAR(36),
     IN `SoPL` TEXT,
-    IN `NgayKy` DATETIME,
+    IN `NgayKy` DATETIME(3),
     IN `TienKyQuy` DOUBLE,
     IN `GhiChu` TEXT,
-    IN `NgayThanhLy` DATETIME,
+    IN `NgayThanhLy` DATETIME(3),
     IN `LyDoThanhLy` TEXT)
 BEGIN
     INSERT INTO `PLCplus` (`IDPLCplus`, `IDHopDong`, `SoPL`, `NgayKy`, `TienKyQuy`, `GhiChu`, `NgayThanhLy`, `LyDoThanhLy`)
@@ -2151,10 +2151,10 @@ CREATE PROCEDURE usp_InsertUpdatePLCplus(
     IN `IDPLCplus` CHAR(36),
     IN `IDHopDong` CHAR(36),
     IN `SoPL` TEXT,
-    IN `NgayKy` DATETIME,
+    IN `NgayKy` DATETIME(3),
     IN `TienKyQuy` DOUBLE,
     IN `GhiChu` TEXT,
-    IN `NgayThanhLy` DATETIME,
+    IN `NgayThanhLy` DATETIME(3),
     IN `LyDoThanhLy` TEXT)
 BEGIN
     INSERT INTO `PLCplus` (`IDPLCplus`, `IDHopDong`, `SoPL`, `NgayKy`, `TienKyQuy`, `GhiChu`, `NgayThanhLy`, `LyDoThanhLy`)
@@ -2254,9 +2254,9 @@ CREATE PROCEDURE usp_InsertPLIMN(
     IN `IDLoaiThietbi` CHAR(36),
     IN `IDChungLoaiThietBi` CHAR(36),
     IN `Serial` TEXT,
-    IN `NgayCap` DATETIME,
-    IN `NgayHoaMang` DATETIME,
-    IN `NgayHuyHoaMang` DATETIME,
+    IN `NgayCap` DATETIME(3),
+    IN `NgayHoaMang` DATETIME(3),
+    IN `NgayHuyHoaMang` DATETIME(3),
     IN `TienCap` DOUBLE,
     IN `GhiChu` TEXT,
     IN `SoThongBaoCapMa` TEXT,
@@ -2276,9 +2276,9 @@ CREATE PROCEDURE usp_InsertUpdatePLIMN(
     IN `IDLoaiThietbi` CHAR(36),
     IN `IDChungLoaiThietBi` CHAR(36),
     IN `Serial` TEXT,
-    IN `NgayCap` DATETIME,
-    IN `NgayHoaMang` DATETIME,
-    IN `NgayHuyHoaMang` DATETIME,
+    IN `NgayCap` DATETIME(3),
+    IN `NgayHoaMang` DATETIME(3),
+    IN `NgayHuyHoaMang` DATETIME(3),
     IN `TienCap` DOUBLE,
     IN `GhiChu` TEXT,
     IN `SoThongBaoCapMa` TEXT,
@@ -2378,14 +2378,14 @@ CREATE PROCEDURE usp_InsertPLInmarsat(
     IN `IDPLInmarsat` CHAR(36),
     IN `IDHopDong` CHAR(36),
     IN `SoPL` TEXT,
-    IN `NgayKy` DATETIME,
+    IN `NgayKy` DATETIME(3),
     IN `TenTau` TEXT,
     IN `IDChungLoaiThietBi` CHAR(36),
     IN `Serial` TEXT,
     IN `IMN` TEXT,
     IN `TienKyQuy` DOUBLE,
     IN `GhiChu` TEXT,
-    IN `NgayThanhLy` DATETIME,
+    IN `NgayThanhLy` DATETIME(3),
     IN `LyDoThanhLy` TEXT)
 BEGIN
     INSERT INTO `PLInmarsat` (`IDPLInmarsat`, `IDHopDong`, `SoPL`, `NgayKy`, `TenTau`, `IDChungLoaiThietBi`, `Serial`, `IMN`, `TienKyQuy`, `GhiChu`, `NgayThanhLy`, `LyDoThanhLy`)
@@ -2396,14 +2396,14 @@ CREATE PROCEDURE usp_InsertUpdatePLInmarsat(
     IN `IDPLInmarsat` CHAR(36),
     IN `IDHopDong` CHAR(36),
     IN `SoPL` TEXT,
-    IN `NgayKy` DATETIME,
+    IN `NgayKy` DATETIME(3),
     IN `TenTau` TEXT,
     IN `IDChungLoaiThietBi` CHAR(36),
     IN `Serial` TEXT,
     IN `IMN` TEXT,
     IN `TienKyQuy` DOUBLE,
     IN `GhiChu` TEXT,
-    IN `NgayThanhLy` DATETIME,
+    IN `NgayThanhLy` DATETIME(3),
     IN `LyDoThanhLy` TEXT)
 BEGIN
     INSERT INTO `PLInmarsat` (`IDPLInmarsat`, `IDHopDong`, `SoPL`, `NgayKy`, `TenTau`, `IDChungLoaiThietBi`, `Serial`, `IMN`, `TienKyQuy`, `GhiChu`, `NgayThanhLy`, `LyDoThanhLy`)
@@ -2561,7 +2561,7 @@ CREATE PROCEDURE usp_InsertPLKyThuat(
     IN `IDPLKyThuat` CHAR(36),
     IN `IDHopDong` CHAR(36),
     IN `TenTau` TEXT,
-    IN `NgayHetHanHD` DATETIME,
+    IN `NgayHetHanHD` DATETIME(3),
     IN `TienDV` DOUBLE,
     IN `GhiChu` TEXT)
 BEGIN
@@ -2573,7 +2573,7 @@ CREATE PROCEDURE usp_InsertUpdatePLKyThuat(
     IN `IDPLKyThuat` CHAR(36),
     IN `IDHopDong` CHAR(36),
     IN `TenTau` TEXT,
-    IN `NgayHetHanHD` DATETIME,
+    IN `NgayHetHanHD` DATETIME(3),
     IN `TienDV` DOUBLE,
     IN `GhiChu` TEXT)
 BEGIN
@@ -2667,7 +2667,7 @@ END //
 CREATE PROCEDURE usp_InsertPLMMSI(
     IN `IDPLMMSI` CHAR(36),
     IN `IDHopDong` CHAR(36),
-    IN `NgayCapMa` DATETIME,
+    IN `NgayCapMa` DATETIME(3),
     IN `TenTau` TEXT,
     IN `HoHieu` TEXT,
     IN `IDLoaiPhuongTien` CHAR(36),
@@ -2691,7 +2691,7 @@ CREATE PROCEDURE usp_InsertPLMMSI(
     IN `IDMauSacThanTau` CHAR(36),
     IN `IDMauSacCabin` CHAR(36),
     IN `IDCoQuanDangKiem` CHAR(36),
-    IN `NgayCapChungNhanDangKiem` DATETIME,
+    IN `NgayCapChungNhanDangKiem` DATETIME(3),
     IN `PhuongTienCuuSinh` TEXT,
     IN `Email` TEXT)
 BEGIN
@@ -2702,7 +2702,7 @@ END //
 CREATE PROCEDURE usp_InsertUpdatePLMMSI(
     IN `IDPLMMSI` CHAR(36),
     IN `IDHopDong` CHAR(36),
-    IN `NgayCapMa` DATETIME,
+    IN `NgayCapMa` DATETIME(3),
     IN `TenTau` TEXT,
     IN `HoHieu` TEXT,
     IN `IDLoaiPhuongTien` CHAR(36),
@@ -2726,7 +2726,7 @@ CREATE PROCEDURE usp_InsertUpdatePLMMSI(
     IN `IDMauSacThanTau` CHAR(36),
     IN `IDMauSacCabin` CHAR(36),
     IN `IDCoQuanDangKiem` CHAR(36),
-    IN `NgayCapChungNhanDangKiem` DATETIME,
+    IN `NgayCapChungNhanDangKiem` DATETIME(3),
     IN `PhuongTienCuuSinh` TEXT,
     IN `Email` TEXT)
 BEGIN
@@ -2789,12 +2789,12 @@ CREATE PROCEDURE usp_InsertPLVT02(
     IN `IDPLVT02` CHAR(36),
     IN `IDHopDong` CHAR(36),
     IN `SoPL` TEXT,
-    IN `NgayKy` DATETIME,
+    IN `NgayKy` DATETIME(3),
     IN `TenTau` TEXT,
     IN `IMN` TEXT,
     IN `TienKyQuy` DOUBLE,
     IN `GhiChu` TEXT,
-    IN `NgayThanhLy` DATETIME,
+    IN `NgayThanhLy` DATETIME(3),
     IN `LyDoThanhLy` TEXT,
     IN `IMNs` TEXT)
 BEGIN
@@ -2806,12 +2806,12 @@ CREATE PROCEDURE usp_InsertUpdatePLVT02(
     IN `IDPLVT02` CHAR(36),
     IN `IDHopDong` CHAR(36),
     IN `SoPL` TEXT,
-    IN `NgayKy` DATETIME,
+    IN `NgayKy` DATETIME(3),
     IN `TenTau` TEXT,
     IN `IMN` TEXT,
     IN `TienKyQuy` DOUBLE,
     IN `GhiChu` TEXT,
-    IN `NgayThanhLy` DATETIME,
+    IN `NgayThanhLy` DATETIME(3),
     IN `LyDoThanhLy` TEXT,
     IN `IMNs` TEXT)
 BEGIN
@@ -2856,12 +2856,12 @@ CREATE PROCEDURE usp_InsertPLVTDHangHai(
     IN `IDPLVTDHangHai` CHAR(36),
     IN `IDHopDong` CHAR(36),
     IN `SoPL` TEXT,
-    IN `NgayKy` DATETIME,
+    IN `NgayKy` DATETIME(3),
     IN `TenTau` TEXT,
     IN `SoThueBao` TEXT,
     IN `TienKyQuy` DOUBLE,
     IN `GhiChu` TEXT,
-    IN `NgayThanhLy` DATETIME,
+    IN `NgayThanhLy` DATETIME(3),
     IN `LyDoThanhLy` TEXT)
 BEGIN
     INSERT INTO `PLVTDHangHai` (`IDPLVTDHangHai`, `IDHopDong`, `SoPL`, `NgayKy`, `TenTau`, `SoThueBao`, `TienKyQuy`, `GhiChu`, `NgayThanhLy`, `LyDoThanhLy`)
@@ -2872,12 +2872,12 @@ CREATE PROCEDURE usp_InsertUpdatePLVTDHangHai(
     IN `IDPLVTDHangHai` CHAR(36),
     IN `IDHopDong` CHAR(36),
     IN `SoPL` TEXT,
-    IN `NgayKy` DATETIME,
+    IN `NgayKy` DATETIME(3),
     IN `TenTau` TEXT,
     IN `SoThueBao` TEXT,
     IN `TienKyQuy` DOUBLE,
     IN `GhiChu` TEXT,
-    IN `NgayThanhLy` DATETIME,
+    IN `NgayThanhLy` DATETIME(3),
     IN `LyDoThanhLy` TEXT)
 BEGIN
     INSERT INTO `PLVTDHangHai` (`IDPLVTDHangHai`, `IDHopDong`, `SoPL`, `NgayKy`, `TenTau`, `SoThueBao`, `TienKyQuy`, `GhiChu`, `NgayThanhLy`, `LyDoThanhLy`)
@@ -2921,7 +2921,7 @@ CREATE PROCEDURE usp_InsertPLVTDHangHaiThueBao(
     IN `IDPLVTDHangHai` CHAR(36),
     IN `TenTau` TEXT,
     IN `BienSoTau` TEXT,
-    IN `NgayCapPhepTanSo` DATETIME,
+    IN `NgayCapPhepTanSo` DATETIME(3),
     IN `IDLoaiPhuongTien` CHAR(36),
     IN `NguoiSuDung` TEXT,
     IN `IDChucDanh` CHAR(36),
@@ -2939,7 +2939,7 @@ CREATE PROCEDURE usp_InsertUpdatePLVTDHangHaiThueBao(
     IN `IDPLVTDHangHai` CHAR(36),
     IN `TenTau` TEXT,
     IN `BienSoTau` TEXT,
-    IN `NgayCapPhepTanSo` DATETIME,
+    IN `NgayCapPhepTanSo` DATETIME(3),
     IN `IDLoaiPhuongTien` CHAR(36),
     IN `NguoiSuDung` TEXT,
     IN `IDChucDanh` CHAR(36),
@@ -3479,7 +3479,7 @@ END //
 CREATE PROCEDURE usp_InsertSync(
     IN `IDSync` CHAR(36),
     IN `IDSite` CHAR(36),
-    IN `InTime` DATETIME)
+    IN `InTime` DATETIME(3))
 BEGIN
     INSERT INTO `Sync` (`IDSync`, `IDSite`, `InTime`)
     VALUES (`IDSync`, `IDSite`, `InTime`);
@@ -3488,7 +3488,7 @@ END //
 CREATE PROCEDURE usp_InsertUpdateSync(
     IN `IDSync` CHAR(36),
     IN `IDSite` CHAR(36),
-    IN `InTime` DATETIME)
+    IN `InTime` DATETIME(3))
 BEGIN
     INSERT INTO `Sync` (`IDSync`, `IDSite`, `InTime`)
     VALUES (`IDSync`, `IDSite`, `InTime`)
@@ -3577,7 +3577,7 @@ END //
 CREATE PROCEDURE usp_InsertTienDichVu(
     IN `IDTienDichVu` CHAR(36),
     IN `IDLoaiPL` CHAR(36),
-    IN `Ngay` DATETIME,
+    IN `Ngay` DATETIME(3),
     IN `TienDV` DOUBLE)
 BEGIN
     INSERT INTO `TienDichVu` (`IDTienDichVu`, `IDLoaiPL`, `Ngay`, `TienDV`)
@@ -3587,7 +3587,7 @@ END //
 CREATE PROCEDURE usp_InsertUpdateTienDichVu(
     IN `IDTienDichVu` CHAR(36),
     IN `IDLoaiPL` CHAR(36),
-    IN `Ngay` DATETIME,
+    IN `Ngay` DATETIME(3),
     IN `TienDV` DOUBLE)
 BEGIN
     INSERT INTO `TienDichVu` (`IDTienDichVu`, `IDLoaiPL`, `Ngay`, `TienDV`)

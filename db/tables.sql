@@ -4,7 +4,7 @@ CREATE TABLE `ActionLog` (
     `IDActionLog` CHAR(36) NOT NULL PRIMARY KEY,
     `Username` TEXT,
     `ActionLogName` TEXT,
-    `ActionLogTime` DATETIME
+    `ActionLogTime` DATETIME(3)
 );
 
 CREATE TABLE `ChucDanh` (
@@ -32,9 +32,9 @@ CREATE TABLE `CongViec` (
     `MucUuTien` INT,
     `IDLoaiCV` CHAR(36),
     `IDTinhTrang` CHAR(36),
-    `NgayBatDau` DATETIME,
-    `NgayKetThuc` DATETIME,
-    `NgayHetHan` DATETIME,
+    `NgayBatDau` DATETIME(3),
+    `NgayKetThuc` DATETIME(3),
+    `NgayHetHan` DATETIME(3),
     `IDNguoiLap` CHAR(36),
     `IDNguoiThucHien` CHAR(36),
     `GhiChu` TEXT,
@@ -66,7 +66,7 @@ CREATE TABLE `DataGridColumnSize` (
 CREATE TABLE `DonHang` (
     `IDDonHang` CHAR(36) NOT NULL PRIMARY KEY,
     `SoDonHang` TEXT,
-    `NgayTiepNhan` DATETIME,
+    `NgayTiepNhan` DATETIME(3),
     `IDKhachHang` CHAR(36),
     `IDLoaiDV` CHAR(36),
     `NoiDung` TEXT,
@@ -95,8 +95,8 @@ CREATE TABLE `EPIRB` (
     `IDChungLoaiTB` CHAR(36),
     `Serial` TEXT,
     `IDNhaSXTB` CHAR(36),
-    `NgayHetHanPin` DATETIME,
-    `NgayHetHanThietBiPhong` DATETIME,
+    `NgayHetHanPin` DATETIME(3),
+    `NgayHetHanThietBiPhong` DATETIME(3),
     `GhiChu` TEXT
 );
 
@@ -125,15 +125,15 @@ CREATE TABLE `HopDong` (
     `SoHopDong` TEXT,
     `IDTienTe` CHAR(36),
     `TyGia` DOUBLE,
-    `NgayKy` DATETIME,
+    `NgayKy` DATETIME(3),
     `IDDonViKy` CHAR(36),
-    `NgayThanhLy` DATETIME,
+    `NgayThanhLy` DATETIME(3),
     `LyDoThanhLy` TEXT,
     `DaGuiHoaDon` INT,
     `GhiChu` TEXT,
     `TienDV` DOUBLE,
     `TenPhuongTien` TEXT,
-    `NgayHetHan` DATETIME
+    `NgayHetHan` DATETIME(3)
 );
 
 CREATE TABLE `ISP` (
@@ -175,7 +175,7 @@ CREATE TABLE `KhieuNai` (
     `IDTinhTrang` CHAR(36),
     `NoiDung` TEXT,
     `IDNguoiThucHien` CHAR(36),
-    `NgayTiepNhan` DATETIME,
+    `NgayTiepNhan` DATETIME(3),
     `NguoiLienHe` TEXT,
     `NoiDungXuLy` TEXT,
     `NguoiXuLy` TEXT
@@ -261,13 +261,13 @@ CREATE TABLE `Log` (
     `IDRow` CHAR(36),
     `Table` TEXT,
     `IDNguoiUpdate` CHAR(36),
-    `NgayUpdate` DATETIME,
+    `NgayUpdate` DATETIME(3),
     `Username` TEXT
 );
 
 CREATE TABLE `LogError` (
     `IDLogError` CHAR(36) NOT NULL PRIMARY KEY,
-    `InDate` DATETIME,
+    `InDate` DATETIME(3),
     `IDUser` CHAR(36),
     `Username` TEXT,
     `Message` TEXT
@@ -297,7 +297,7 @@ CREATE TABLE `NguoiLienHe` (
     `HoTen` TEXT,
     `IDChucVu` CHAR(36),
     `IDPhongBan` CHAR(36),
-    `NgaySinh` DATETIME,
+    `NgaySinh` DATETIME(3),
     `DienThoaiCoQuan` TEXT,
     `Fax` TEXT,
     `DienThoaiNha` TEXT,
@@ -356,10 +356,10 @@ CREATE TABLE `PLCplus` (
     `IDPLCplus` CHAR(36) NOT NULL PRIMARY KEY,
     `IDHopDong` CHAR(36),
     `SoPL` TEXT,
-    `NgayKy` DATETIME,
+    `NgayKy` DATETIME(3),
     `TienKyQuy` DOUBLE,
     `GhiChu` TEXT,
-    `NgayThanhLy` DATETIME,
+    `NgayThanhLy` DATETIME(3),
     `LyDoThanhLy` TEXT
 );
 
@@ -381,9 +381,9 @@ CREATE TABLE `PLIMN` (
     `IDLoaiThietbi` CHAR(36),
     `IDChungLoaiThietBi` CHAR(36),
     `Serial` TEXT,
-    `NgayCap` DATETIME,
-    `NgayHoaMang` DATETIME,
-    `NgayHuyHoaMang` DATETIME,
+    `NgayCap` DATETIME(3),
+    `NgayHoaMang` DATETIME(3),
+    `NgayHuyHoaMang` DATETIME(3),
     `TienCap` DOUBLE,
     `GhiChu` TEXT,
     `SoThongBaoCapMa` TEXT,
@@ -403,14 +403,14 @@ CREATE TABLE `PLInmarsat` (
     `IDPLInmarsat` CHAR(36) NOT NULL PRIMARY KEY,
     `IDHopDong` CHAR(36),
     `SoPL` TEXT,
-    `NgayKy` DATETIME,
+    `NgayKy` DATETIME(3),
     `TenTau` TEXT,
     `IDChungLoaiThietBi` CHAR(36),
     `Serial` TEXT,
     `IMN` TEXT,
     `TienKyQuy` DOUBLE,
     `GhiChu` TEXT,
-    `NgayThanhLy` DATETIME,
+    `NgayThanhLy` DATETIME(3),
     `LyDoThanhLy` TEXT
 );
 
@@ -439,7 +439,7 @@ CREATE TABLE `PLKyThuat` (
     `IDPLKyThuat` CHAR(36) NOT NULL PRIMARY KEY,
     `IDHopDong` CHAR(36),
     `TenTau` TEXT,
-    `NgayHetHanHD` DATETIME,
+    `NgayHetHanHD` DATETIME(3),
     `TienDV` DOUBLE,
     `GhiChu` TEXT
 );
@@ -457,7 +457,7 @@ CREATE TABLE `PLKyThuatThietBi` (
 CREATE TABLE `PLMMSI` (
     `IDPLMMSI` CHAR(36) NOT NULL PRIMARY KEY,
     `IDHopDong` CHAR(36),
-    `NgayCapMa` DATETIME,
+    `NgayCapMa` DATETIME(3),
     `TenTau` TEXT,
     `HoHieu` TEXT,
     `IDLoaiPhuongTien` CHAR(36),
@@ -481,7 +481,7 @@ CREATE TABLE `PLMMSI` (
     `IDMauSacThanTau` CHAR(36),
     `IDMauSacCabin` CHAR(36),
     `IDCoQuanDangKiem` CHAR(36),
-    `NgayCapChungNhanDangKiem` DATETIME,
+    `NgayCapChungNhanDangKiem` DATETIME(3),
     `PhuongTienCuuSinh` TEXT,
     `Email` TEXT
 );
@@ -490,12 +490,12 @@ CREATE TABLE `PLVT02` (
     `IDPLVT02` CHAR(36) NOT NULL PRIMARY KEY,
     `IDHopDong` CHAR(36),
     `SoPL` TEXT,
-    `NgayKy` DATETIME,
+    `NgayKy` DATETIME(3),
     `TenTau` TEXT,
     `IMN` TEXT,
     `TienKyQuy` DOUBLE,
     `GhiChu` TEXT,
-    `NgayThanhLy` DATETIME,
+    `NgayThanhLy` DATETIME(3),
     `LyDoThanhLy` TEXT,
     `IMNs` TEXT
 );
@@ -504,12 +504,12 @@ CREATE TABLE `PLVTDHangHai` (
     `IDPLVTDHangHai` CHAR(36) NOT NULL PRIMARY KEY,
     `IDHopDong` CHAR(36),
     `SoPL` TEXT,
-    `NgayKy` DATETIME,
+    `NgayKy` DATETIME(3),
     `TenTau` TEXT,
     `SoThueBao` TEXT,
     `TienKyQuy` DOUBLE,
     `GhiChu` TEXT,
-    `NgayThanhLy` DATETIME,
+    `NgayThanhLy` DATETIME(3),
     `LyDoThanhLy` TEXT
 );
 
@@ -518,7 +518,7 @@ CREATE TABLE `PLVTDHangHaiThueBao` (
     `IDPLVTDHangHai` CHAR(36),
     `TenTau` TEXT,
     `BienSoTau` TEXT,
-    `NgayCapPhepTanSo` DATETIME,
+    `NgayCapPhepTanSo` DATETIME(3),
     `IDLoaiPhuongTien` CHAR(36),
     `NguoiSuDung` TEXT,
     `IDChucDanh` CHAR(36),
@@ -611,7 +611,7 @@ CREATE TABLE `Site` (
 CREATE TABLE `Sync` (
     `IDSync` CHAR(36) NOT NULL PRIMARY KEY,
     `IDSite` CHAR(36),
-    `InTime` DATETIME
+    `InTime` DATETIME(3)
 );
 
 CREATE TABLE `SyncDetail` (
@@ -627,7 +627,7 @@ CREATE TABLE `SyncDetail` (
 CREATE TABLE `TienDichVu` (
     `IDTienDichVu` CHAR(36) NOT NULL PRIMARY KEY,
     `IDLoaiPL` CHAR(36),
-    `Ngay` DATETIME,
+    `Ngay` DATETIME(3),
     `TienDV` DOUBLE
 );
 

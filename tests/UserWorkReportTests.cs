@@ -83,6 +83,8 @@ namespace GALRIVAN.Fensatro.DAO.Tests
 
             Assert.Equal(user.Id, (Guid)Assert.Single(data.Tables["User"].Rows.Cast<DataRow>())["IDUser"]);
             Assert.Empty(dao.Login(user.Username, "wrong").Tables[0].Rows);
+            Assert.Empty(dao.Login(user.Username, user.Password.ToUpper()).Tables[0].Rows);
+            Assert.Empty(dao.Login(user.Username, user.Password + " ").Tables[0].Rows);
             Assert.Empty(dao.Login("u-wrong", user.Password).Tables[0].Rows);
         }
 
@@ -280,13 +282,14 @@ namespace GALRIVAN.Fensatro.DAO.Tests
             Guid row = Guid.NewGuid();
             LogDAO dao = new LogDAO(Db.Database);
             Log older = new Log { Table = table, IDRow = row, NgayUpdate = new DateTime(2024, 1, 1) };
-            Log newer = new Log { Table = table, IDRow = row, NgayUpdate = new DateTime(2024, 2, 1) };
+            Log newer = new Log { Table = table, IDRow = row, NgayUpdate = new DateTime(2024, 1, 1, 0, 0, 0, 500) };
             foreach (Log log in new[] { older, newer, new Log { Table = table, IDRow = Guid.NewGuid() }, new Log { Table = table + "X", IDRow = row } })
             {
                 dao.Save(log);
             }
 
             Assert.Equal(new[] { newer.Id, older.Id }, Ids(dao.SelectCondition(table, row), "IDLog"));
+            Assert.Equal(newer.NgayUpdate, dao.Get(newer.Id).NgayUpdate);
         }
 
         [Fact]
@@ -329,6 +332,7 @@ namespace GALRIVAN.Fensatro.DAO.Tests
             DonHangDAO donHangDAO = new DonHangDAO(Db.Database);
             donHangDAO.Save(new DonHang { IDLoaiDV = refs.LoaiDV.Id, NgayTiepNhan = March15 });
             donHangDAO.Save(new DonHang { IDLoaiDV = refs.LoaiDV.Id, NgayTiepNhan = July2023 });
+            donHangDAO.Save(new DonHang { IDLoaiDV = refs.LoaiDV.Id, NgayTiepNhan = to.AddHours(10) });
             KhieuNaiDAO khieuNaiDAO = new KhieuNaiDAO(Db.Database);
             khieuNaiDAO.Save(new KhieuNai { IDLoaiDV = refs.LoaiDV.Id, NgayTiepNhan = to });
             khieuNaiDAO.Save(new KhieuNai { IDLoaiDV = refs.LoaiDV.Id, NgayTiepNhan = to.AddDays(1) });
@@ -339,7 +343,7 @@ namespace GALRIVAN.Fensatro.DAO.Tests
             string[] columns = { "SoHopDongMoi", "SoHopDongThanhLy", "TongTienDV", "SoDonHang", "SoKhieuNai" };
             DataRow mine = Row(data, "IDLoaiDV", refs.LoaiDV.Id), others = Row(data, "IDLoaiDV", other.Id);
             Assert.Equal(refs.LoaiDV.TenLoaiDV, mine["TenLoaiDV"]);
-            Assert.Equal(new[] { 2.0, 1, 150, 1, 2 }, columns.Select(column => Convert.ToDouble(mine[column])));
+            Assert.Equal(new[] { 2.0, 1, 150, 2, 2 }, columns.Select(column => Convert.ToDouble(mine[column])));
             Assert.Equal(new[] { 1.0, 0, 7, 0, 0 }, columns.Select(column => Convert.ToDouble(others[column])));
         }
 
