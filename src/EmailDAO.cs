@@ -147,19 +147,19 @@ namespace GALRIVAN.Fensatro.DAO
 
         public DataSet SelectAll()
         {
-            DataSet ds = Database.ExecuteDataSet(SQL_Email_SELECTAll, CommandType.StoredProcedure, (int)360, "Email");
+            DataSet ds = Database.ExecuteDataSet(SQL_Email_SELECTAll, CommandType.StoredProcedure, 360, "Email");
             return ds;
         }
 
         public DataSet SelectAll(IDbConnection con, IDbTransaction ts)
         {
-            DataSet ds = Database.ExecuteDataSet(con, ts, SQL_Email_SELECTAll, CommandType.StoredProcedure, (int)360, "Email");
+            DataSet ds = Database.ExecuteDataSet(con, ts, SQL_Email_SELECTAll, CommandType.StoredProcedure, 360, "Email");
             return ds;
         }
 
         public DataSet SelectDynamic(string where, string order)
         {
-            DataSet ds = Database.ExecuteDataSet(SQL_Email_SELECTDYNAMIC, CommandType.StoredProcedure, (int)360, "Email",
+            DataSet ds = Database.ExecuteDataSet(SQL_Email_SELECTDYNAMIC, CommandType.StoredProcedure, 360, "Email",
                      Database.GetParameter("@WhereCondition", DbType.String, where),
                      Database.GetParameter("@OrderByExpression", DbType.String, order));
             return ds;
@@ -167,7 +167,7 @@ namespace GALRIVAN.Fensatro.DAO
 
         public DataSet SelectDynamic(string where, string order, IDbConnection con, IDbTransaction ts)
         {
-            DataSet ds = Database.ExecuteDataSet(con, ts, SQL_Email_SELECTDYNAMIC, CommandType.StoredProcedure, (int)360, "Email",
+            DataSet ds = Database.ExecuteDataSet(con, ts, SQL_Email_SELECTDYNAMIC, CommandType.StoredProcedure, 360, "Email",
                     Database.GetParameter("@WhereCondition", DbType.String, where),
                     Database.GetParameter("@OrderByExpression", DbType.String, order));
             return ds;

@@ -32,13 +32,13 @@ namespace GALRIVAN.Fensatro.DAO
         public bool CheckUnique(string value, string fieldName, string tableName,string idField, Guid id, List<string> lsValues, string op)
         {
             const string sql = "Select count(*) from {0} where {1} {3} @Value and {2}<>@Id";
-            const string sqlsin = "Select count(*) from {0} where {1} {3} N'%' + @Value + N'%' and {2}<>@Id";
+            const string sqlContains = "Select count(*) from {0} where {1} {3} N'%' + @Value + N'%' and {2}<>@Id";
 
             if (value == "") return true;
             string query = "";
 
             if (op == "=") query = string.Format(sql, tableName, fieldName, idField, op);
-            else query = string.Format(sqlsin, tableName, fieldName, idField, op);
+            else query = string.Format(sqlContains, tableName, fieldName, idField, op);
 
             DataSet ds = Database.ExecuteDataSet(query, CommandType.Text, 360, "CheckUnique",
                 Database.GetParameter("@Value", DbType.String, value),

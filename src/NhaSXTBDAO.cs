@@ -123,19 +123,19 @@ namespace GALRIVAN.Fensatro.DAO
 
         public DataSet SelectAll()
         {
-            DataSet ds = Database.ExecuteDataSet(SQL_NhaSXTB_SELECTAll, CommandType.StoredProcedure, (int)360, "NhaSXTB");
+            DataSet ds = Database.ExecuteDataSet(SQL_NhaSXTB_SELECTAll, CommandType.StoredProcedure, 360, "NhaSXTB");
             return ds;
         }
 
         public DataSet SelectAll(IDbConnection con, IDbTransaction ts)
         {
-            DataSet ds = Database.ExecuteDataSet(con, ts, SQL_NhaSXTB_SELECTAll, CommandType.StoredProcedure, (int)360, "NhaSXTB");
+            DataSet ds = Database.ExecuteDataSet(con, ts, SQL_NhaSXTB_SELECTAll, CommandType.StoredProcedure, 360, "NhaSXTB");
             return ds;
         }
 
         public DataSet SelectDynamic(string where, string order)
         {
-            DataSet ds = Database.ExecuteDataSet(SQL_NhaSXTB_SELECTDYNAMIC, CommandType.StoredProcedure, (int)360, "NhaSXTB",
+            DataSet ds = Database.ExecuteDataSet(SQL_NhaSXTB_SELECTDYNAMIC, CommandType.StoredProcedure, 360, "NhaSXTB",
                      Database.GetParameter("@WhereCondition", DbType.String, where),
                      Database.GetParameter("@OrderByExpression", DbType.String, order));
             return ds;
@@ -143,7 +143,7 @@ namespace GALRIVAN.Fensatro.DAO
 
         public DataSet SelectDynamic(string where, string order, IDbConnection con, IDbTransaction ts)
         {
-            DataSet ds = Database.ExecuteDataSet(con, ts, SQL_NhaSXTB_SELECTDYNAMIC, CommandType.StoredProcedure, (int)360, "NhaSXTB",
+            DataSet ds = Database.ExecuteDataSet(con, ts, SQL_NhaSXTB_SELECTDYNAMIC, CommandType.StoredProcedure, 360, "NhaSXTB",
                     Database.GetParameter("@WhereCondition", DbType.String, where),
                     Database.GetParameter("@OrderByExpression", DbType.String, order));
             return ds;

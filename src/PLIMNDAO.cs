@@ -201,19 +201,19 @@ namespace GALRIVAN.Fensatro.DAO
 
         public DataSet SelectAll()
         {
-            DataSet ds = Database.ExecuteDataSet(SQL_PLIMN_SELECTAll, CommandType.StoredProcedure, (int)360, "PLIMN");
+            DataSet ds = Database.ExecuteDataSet(SQL_PLIMN_SELECTAll, CommandType.StoredProcedure, 360, "PLIMN");
             return ds;
         }
 
         public DataSet SelectAll(IDbConnection con, IDbTransaction ts)
         {
-            DataSet ds = Database.ExecuteDataSet(con, ts, SQL_PLIMN_SELECTAll, CommandType.StoredProcedure, (int)360, "PLIMN");
+            DataSet ds = Database.ExecuteDataSet(con, ts, SQL_PLIMN_SELECTAll, CommandType.StoredProcedure, 360, "PLIMN");
             return ds;
         }
 
         public DataSet SelectDynamic(string where, string order)
         {
-            DataSet ds = Database.ExecuteDataSet(SQL_PLIMN_SELECTDYNAMIC, CommandType.StoredProcedure, (int)360, "PLIMN",
+            DataSet ds = Database.ExecuteDataSet(SQL_PLIMN_SELECTDYNAMIC, CommandType.StoredProcedure, 360, "PLIMN",
                      Database.GetParameter("@WhereCondition", DbType.String, where),
                      Database.GetParameter("@OrderByExpression", DbType.String, order));
             return ds;
@@ -221,7 +221,7 @@ namespace GALRIVAN.Fensatro.DAO
 
         public DataSet SelectDynamic(string where, string order, IDbConnection con, IDbTransaction ts)
         {
-            DataSet ds = Database.ExecuteDataSet(con, ts, SQL_PLIMN_SELECTDYNAMIC, CommandType.StoredProcedure, (int)360, "PLIMN",
+            DataSet ds = Database.ExecuteDataSet(con, ts, SQL_PLIMN_SELECTDYNAMIC, CommandType.StoredProcedure, 360, "PLIMN",
                     Database.GetParameter("@WhereCondition", DbType.String, where),
                     Database.GetParameter("@OrderByExpression", DbType.String, order));
             return ds;
